@@ -136,7 +136,8 @@ namespace UnityEngine
 		public static void LoadLevel(string name)
 		{
 			Console.WriteLine("LoadLevel " + name);
-			GameObject.all.RemoveAll(g => !g.kept);
+			foreach (var g in GameObject.all.ToArray())
+				if (!g.kept) { GameObject.all.Remove(g); g.SendMessage("OnDestroy"); }
 		}
 	}
 

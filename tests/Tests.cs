@@ -160,12 +160,16 @@ public class Tests
 	[Theory]
 	[InlineData(typeof(reklam), "/00000000/AD_UNIT_ID_300x250", "300x250 at Bottom")]
 	[InlineData(typeof(reklam320px), "/00000000/AD_UNIT_ID_320x50", "320x50 at Top")]
-	public void Banner_goes_up_and_closing_destroys_it(Type script, string unit, string where)
+	public void Banner_goes_up_and_closing_or_leaving_the_level_destroys_it(Type script, string unit, string where)
 	{
 		new GameObject().AddComponent(script);
 		Engine.Frame();
 		Assert.Equal(1, Count("BannerView " + unit + " " + where + " up"));
 		Ad.UserCloses();
 		Assert.Equal(1, Count("BannerView " + unit + " destroyed"));
+		new GameObject().AddComponent(script);
+		Engine.Frame();
+		Application.LoadLevel("next");
+		Assert.Empty(Ad.onScreen);
 	}
 }

@@ -17,6 +17,12 @@ public class reklam : MonoBehaviour
         reklamObjesi.AdClosing += ReklamaTiklandi;
     }
 
+    void OnDestroy()
+    {
+        // The native banner outlives this object, so leaving the scene destroys it too.
+        if (reklamObjesi != null) reklamObjesi.Destroy();
+    }
+
     public void ReklamaTiklandi(object sender, EventArgs args)
     {
         // Runs on AdClosing; nothing reloads the ad, so the banner stays gone until Start runs

@@ -15,6 +15,11 @@ public class reklam320px : MonoBehaviour
         reklamObjesi2.LoadAd(request);
         reklamObjesi2.AdClosing += ReklamaTiklandi;
     }
+    void OnDestroy()
+    {
+        // The native banner outlives this object, so leaving the scene destroys it too.
+        if (reklamObjesi2 != null) reklamObjesi2.Destroy();
+    }
     public void ReklamaTiklandi(object sender, EventArgs args)
     {
         // Runs when the user closes the ad; the top banner is not rebuilt unless Start runs again.
