@@ -18,7 +18,7 @@ public class ReklamInterstitialANNEM : MonoBehaviour
         StartCoroutine(ReklamiGoster());
 
         // Closing the advert releases it; no further advert is requested afterwards.
-        this.reklamObjesi.AdClosing += new System.EventHandler<System.EventArgs>(ReklamaTiklandi);
+        this.reklamObjesi.AdClosing += ReklamaTiklandi;
 
     }
 
